@@ -848,7 +848,8 @@ namespace Dbasic {
 
 			/// <summary>
 			/// Counts how many trailing Morse characters to remove by scanning back from the end to
-			/// the first space. It starts at index length - 3 and returns i - 1. The search also
+			/// the first space. It starts at index length - 3, past the gap after a committed "#",
+			/// or at length - 1 while a symbol is half keyed, and returns i - 1. The search also
 			/// stops at the start of the text, treated as a space.
 			/// </summary>
 			private string __main_calcmorlerr () {
@@ -858,7 +859,7 @@ namespace Dbasic {
 				try {
 					// ''procediment per trobar la quantitat de caracters que s'ha d'esborrar
 					// ''si hi ha un símbol inexistent '#'
-					var__main_i = "2";
+					var__main_i = LCompareEqual (var__main_partmor, "") ? "2" : "0";
 					// i=2
 					var__main_ss = "1";
 					// ss=1

@@ -99,12 +99,13 @@ namespace Dbasic {
 				dateFormat = "MM/dd/yyyy";
 				timeFormat = "HH:mm";
 				tdRunning = System.Threading.Thread.CurrentThread;
-				// CodeBase is a "file:\" URI. The prefix is stripped below so Path.Combine builds
-				// real file paths for Morse.ini and the sounds.
+				// CodeBase is a file URI, whose directory starts "file:\" on Windows and "file:/" on
+				// Mono. The "file:" part is stripped below so Path.Combine builds real file paths
+				// for Morse.ini and the sounds.
 				b4pdir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
 				cPPC = "true";
-				if (b4pdir.StartsWith("file:\\")) {
-					b4pdir = b4pdir.Remove(0, 6);
+				if (b4pdir.StartsWith("file:")) {
+					b4pdir = b4pdir.Remove(0, b4pdir.StartsWith("file:\\") ? 6 : 5);
 					if (System.Environment.OSVersion.Platform != PlatformID.WinCE) // desktop test
 						cPPC = "false";
 				}
