@@ -59,6 +59,14 @@ namespace Dbasic.Tests {
 			return dialogs;
 		}
 
+		public static void Click (b4p program, string name) {
+			((Button)program.htControls[name]).PerformClick ();
+		}
+
+		public static string Text (b4p program, string name) {
+			return ((Control)program.htControls[name]).Text;
+		}
+
 		/// <summary>
 		/// Lets the program's timers run for a while, as the window's message loop would.
 		/// </summary>
