@@ -48,10 +48,13 @@ namespace Dbasic {
 		}
 
 		/// <summary>
-		/// Starts playing a sound file and returns without waiting for it to end.
+		/// Loads a sound file, so that a missing one is an error, and starts playing it without
+		/// waiting for it to end.
 		/// </summary>
 		public void Sound (string path) {
-			new System.Media.SoundPlayer (path).Play ();
+			System.Media.SoundPlayer player = new System.Media.SoundPlayer (path);
+			player.Load ();
+			player.Play ();
 		}
 
 		public void Shell (string file, string args) {

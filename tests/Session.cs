@@ -63,6 +63,19 @@ namespace Dbasic.Tests {
 			((Button)program.htControls[name]).PerformClick ();
 		}
 
+		public static System.Windows.Forms.ToolBar Bar (b4p program) {
+			foreach (Control control in ((Control)program.htControls["__main_form1"]).Controls)
+				if (control is System.Windows.Forms.ToolBar)
+					return (System.Windows.Forms.ToolBar)control;
+			return null;
+		}
+
+		// Clicks a toolbar button as the bar itself reports a click.
+		public static void Press (b4p program, int index) {
+			System.Windows.Forms.ToolBar bar = Bar (program);
+			typeof (System.Windows.Forms.ToolBar).GetMethod ("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke (bar, new object[] { new ToolBarButtonClickEventArgs (bar.Buttons[index]) });
+		}
+
 		public static string Text (b4p program, string name) {
 			return ((Control)program.htControls[name]).Text;
 		}

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Dbasic.Tests.Session;
 
 namespace Dbasic.Tests {
 	public class StartTests {
@@ -9,7 +10,7 @@ namespace Dbasic.Tests {
 			Form form = null;
 			int buttons = 0, separators = 0;
 			bool letters = false, morse = true, toolbarBelow = false;
-			var dialogs = Session.Run ("TipTecl#1\nSo#False\n", p => {
+			var dialogs = Run ("TipTecl#1\nSo#False\n", p => {
 				form = (Form)p.htControls["__main_form1"];
 				Assert.Equal ("Morse", form.Text);
 				Assert.Equal (75, ((Control)p.htControls["__main_textcat"]).Height);
@@ -24,7 +25,7 @@ namespace Dbasic.Tests {
 				Assert.Equal ("?", ((Control)p.htControls["__main_btl40"]).Text);
 				Assert.Equal (66, ((Control)p.htControls["__main_btls"]).Width);
 				Assert.NotNull (p.htControls["__main_btnborrllet"]);
-				var bar = form.Controls.OfType<System.Windows.Forms.ToolBar> ().Single ();
+				var bar = Bar (p);
 				separators = bar.Buttons.Cast<System.Windows.Forms.ToolBarButton> ().Count (b => b.Style == ToolBarButtonStyle.Separator);
 				buttons = bar.Buttons.Count - separators;
 				toolbarBelow = bar.Top >= panel.Bottom && bar.Top >= 268;

@@ -1,0 +1,35 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using static Dbasic.Tests.Session;
+
+namespace Dbasic.Tests {
+	public class SettingsTests {
+		[Fact]
+		public void ClosingSavesKeyboardAndSoundForTheNextStart () {
+			b4p first = null;
+			Assert.Empty (Run ("TipTecl#1\nSo#False\n", p => {
+				first = p;
+				Press (p, 4);
+				Press (p, 6);
+			}));
+			Assert.Equal (new[] { "TipTecl#2", "So#True" }, File.ReadAllLines (Ini));
+			Assert.True (first.quitFlag);
+			Assert.Empty (first.htControls);
+			Assert.Empty (Run (File.ReadAllText (Ini), p => {
+				Assert.True (((Control)p.htControls["__main_panmor"]).Visible);
+				Assert.Equal (85, ((Control)p.htControls["__main_panmodel"]).Height);
+				Assert.Equal (3, Bar (p).Buttons[6].ImageIndex);
+			}));
+		}
+
+		[Fact]
+		public void WithoutMorseIniTheStartAsksAndClosingWritesANewOne () {
+			bool shown = false;
+			var dialogs = Run (null, p => shown = ((Control)p.htControls["__main_panmor"]).Visible);
+			Assert.True (shown);
+			Assert.Contains ("_gestfiles_llegirhash", Assert.Single (dialogs));
+			Assert.Equal (new[] { "TipTecl#", "So#False" }, File.ReadAllLines (Ini));
+		}
+	}
+}
