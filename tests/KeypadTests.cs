@@ -5,43 +5,22 @@ using static Dbasic.Tests.Session;
 
 namespace Dbasic.Tests {
 	public class KeypadTests {
-		const string LetterKeypad = "TipTecl#1\nSo#False\n";
 		const string MorseKeypad = "TipTecl#3\nSo#False\n";
-
-		// The letter keys BtL0..BtL37 follow the order of lletres.
-		static void Letter (b4p p, string letter) {
-			foreach (Control key in ((Control)p.htControls["__main_panlletr"]).Controls)
-				if (key.Text == letter) {
-					((Button)key).PerformClick ();
-					return;
-				}
-			Assert.Fail ("no key " + letter);
-		}
-
-		static void Keys (b4p p, string morse) {
-			foreach (char symbol in morse)
-				Click (p, symbol == '.' ? "__main_btlpun" : symbol == '-' ? "__main_btlrat" : "__main_btlesp");
-		}
 
 		[Fact]
 		public void LetterKeysWriteTextAndMorse () {
-			string text = null, morse = null;
 			Assert.Empty (Run (LetterKeypad, p => {
 				Letter (p, "s");
 				Letter (p, "o");
 				Letter (p, "s");
-				Assert.Equal ("sos", Text (p, "__main_textcat"));
-				Assert.Equal ("...  ---  ...  ", Text (p, "__main_textmorse"));
+				Boxes (p, "sos", "...  ---  ...  ");
 				Click (p, "__main_btls");
 				Letter (p, ".");
 				Letter (p, "?");
 				Letter (p, "ç");
 				Letter (p, "ñ");
-				text = Text (p, "__main_textcat");
-				morse = Text (p, "__main_textmorse");
+				Boxes (p, "sos .?çñ", "...  ---  ...  /  .-.-.-  ..--..  -.-..  --.--  ");
 			}));
-			Assert.Equal ("sos .?çñ", text);
-			Assert.Equal ("...  ---  ...  /  .-.-.-  ..--..  -.-..  --.--  ", morse);
 		}
 
 		[Fact]
@@ -49,15 +28,12 @@ namespace Dbasic.Tests {
 			Assert.Empty (Run (MorseKeypad, p => {
 				Assert.True (((Control)p.htControls["__main_panmor"]).Visible);
 				Keys (p, "... ");
-				Assert.Equal ("s", Text (p, "__main_textcat"));
-				Assert.Equal ("...  ", Text (p, "__main_textmorse"));
+				Boxes (p, "s", "...  ");
 				Keys (p, " ");
-				Assert.Equal ("s ", Text (p, "__main_textcat"));
-				Assert.Equal ("...  /  ", Text (p, "__main_textmorse"));
+				Boxes (p, "s ", "...  /  ");
 				Keys (p, "-");
 				Click (p, "__main_btlsep");
-				Assert.Equal ("s t ", Text (p, "__main_textcat"));
-				Assert.Equal ("...  /  -  /  ", Text (p, "__main_textmorse"));
+				Boxes (p, "s t ", "...  /  -  /  ");
 				Keys (p, "...... ");
 				Assert.Equal ("s t #", Text (p, "__main_textcat"));
 			}));
@@ -83,20 +59,16 @@ namespace Dbasic.Tests {
 				Keys (p, "..-");
 				Click (p, "__main_btborrpunt");
 				Keys (p, " ");
-				Assert.Equal ("i", Text (p, "__main_textcat"));
-				Assert.Equal ("..  ", Text (p, "__main_textmorse"));
+				Boxes (p, "i", "..  ");
 				Keys (p, "-");
 				Click (p, "__main_btnborrllet2");
-				Assert.Equal ("i", Text (p, "__main_textcat"));
-				Assert.Equal ("..  ", Text (p, "__main_textmorse"));
+				Boxes (p, "i", "..  ");
 				Keys (p, "...... ");
 				Click (p, "__main_btnborrllet2");
-				Assert.Equal ("i", Text (p, "__main_textcat"));
-				Assert.Equal ("..  ", Text (p, "__main_textmorse"));
+				Boxes (p, "i", "..  ");
 				Click (p, "__main_btnborrllet2");
 				Click (p, "__main_btnborrllet2");
-				Assert.Equal ("", Text (p, "__main_textcat"));
-				Assert.Equal ("", Text (p, "__main_textmorse"));
+				Boxes (p, "", "");
 			}));
 		}
 
@@ -106,8 +78,7 @@ namespace Dbasic.Tests {
 				Letter (p, "s");
 				Letter (p, "o");
 				Click (p, "__main_btnborrllet");
-				Assert.Equal ("s", Text (p, "__main_textcat"));
-				Assert.Equal ("...  ", Text (p, "__main_textmorse"));
+				Boxes (p, "s", "...  ");
 			}));
 		}
 

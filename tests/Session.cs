@@ -59,6 +59,8 @@ namespace Dbasic.Tests {
 			return dialogs;
 		}
 
+		public const string LetterKeypad = "TipTecl#1\nSo#False\n";
+
 		public static void Click (b4p program, string name) {
 			((Button)program.htControls[name]).PerformClick ();
 		}
@@ -76,8 +78,33 @@ namespace Dbasic.Tests {
 			typeof (System.Windows.Forms.ToolBar).GetMethod ("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke (bar, new object[] { new ToolBarButtonClickEventArgs (bar.Buttons[index]) });
 		}
 
+		// Clicks the letter keypad's key that shows the letter.
+		public static void Letter (b4p program, string letter) {
+			foreach (Control key in ((Control)program.htControls["__main_panlletr"]).Controls)
+				if (key.Text == letter) {
+					((Button)key).PerformClick ();
+					return;
+				}
+			Xunit.Assert.Fail ("no key " + letter);
+		}
+
+		// Keys dots, dashes and gaps (spaces) on the Morse keypad.
+		public static void Keys (b4p program, string morse) {
+			foreach (char symbol in morse)
+				Click (program, symbol == '.' ? "__main_btlpun" : symbol == '-' ? "__main_btlrat" : "__main_btlesp");
+		}
+
 		public static string Text (b4p program, string name) {
 			return ((Control)program.htControls[name]).Text;
+		}
+
+		public static void Boxes (b4p program, string text, string morse) {
+			Xunit.Assert.Equal (text, Text (program, "__main_textcat"));
+			Xunit.Assert.Equal (morse, Text (program, "__main_textmorse"));
+		}
+
+		public static string NewFolder () {
+			return Directory.CreateDirectory (Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ())).FullName;
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace Dbasic.Tests {
 		[Fact]
 		public void ClosingSavesKeyboardAndSoundForTheNextStart () {
 			b4p first = null;
-			Assert.Empty (Run ("TipTecl#1\nSo#False\n", p => {
+			Assert.Empty (Run (LetterKeypad, p => {
 				first = p;
 				Press (p, 4);
 				Press (p, 6);

@@ -10,7 +10,7 @@ namespace Dbasic.Tests {
 			Form form = null;
 			int buttons = 0, separators = 0;
 			bool letters = false, morse = true, toolbarBelow = false;
-			var dialogs = Run ("TipTecl#1\nSo#False\n", p => {
+			var dialogs = Run (LetterKeypad, p => {
 				form = (Form)p.htControls["__main_form1"];
 				Assert.Equal ("Morse", form.Text);
 				Assert.Equal (75, ((Control)p.htControls["__main_textcat"]).Height);

@@ -9,7 +9,6 @@ using static Dbasic.Tests.Session;
 
 namespace Dbasic.Tests {
 	public class ToolbarTests {
-		const string LetterKeypad = "TipTecl#1\nSo#False\n";
 		const int Help = 0, Clear = 2, Keyboard = 4, Sound = 6, Copy = 8, Info = 10;
 
 		static bool Visible (b4p p, string name) {
@@ -47,12 +46,9 @@ namespace Dbasic.Tests {
 		[Fact]
 		public void ClearEmptiesBothBoxesAndTheHalfKeyedSymbol () {
 			Assert.Empty (Run ("TipTecl#3\nSo#False\n", p => {
-				Click (p, "__main_btlrat");
-				Click (p, "__main_btlesp");
-				Click (p, "__main_btlpun");
+				Keys (p, "- .");
 				Press (p, Clear);
-				Assert.Equal ("", Text (p, "__main_textcat"));
-				Assert.Equal ("", Text (p, "__main_textmorse"));
+				Boxes (p, "", "");
 				Click (p, "__main_btlesp");
 				Assert.Equal ("", Text (p, "__main_textcat"));
 			}));
@@ -82,7 +78,7 @@ namespace Dbasic.Tests {
 				Assert.Equal (3, icon.ImageIndex);
 				Control keypad = (Control)p.htControls["__main_panlletr"];
 				System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)p.htControls["__main_timer1"];
-				((Button)keypad.Controls.Cast<Control> ().First (key => key.Text == "a")).PerformClick ();
+				Letter (p, "a");
 				Assert.False (keypad.Enabled);
 				Wait (400);
 				Assert.False (keypad.Enabled);
@@ -100,7 +96,7 @@ namespace Dbasic.Tests {
 
 		[Fact]
 		public void DotAndDashPlayTheirSoundsFromTheProgramFolder () {
-			string folder = Directory.CreateDirectory (Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ())).FullName;
+			string folder = NewFolder ();
 			var dialogs = Run ("TipTecl#3\nSo#True\n", p => {
 				Click (p, "__main_btlpun");
 				Click (p, "__main_btlrat");
@@ -130,7 +126,7 @@ namespace Dbasic.Tests {
 
 		[Fact]
 		public void InfoPanelTogglesClosesAndOpensTheLink () {
-			string folder = Directory.CreateDirectory (Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ())).FullName;
+			string folder = NewFolder ();
 			string asked = Path.Combine (folder, "asked");
 			File.WriteAllText (Path.Combine (folder, "iexplore.exe"), "#!/bin/sh\necho \"$@\" > '" + asked + "'\n");
 			System.Diagnostics.Process.Start ("chmod", "+x " + Path.Combine (folder, "iexplore.exe")).WaitForExit ();
