@@ -113,6 +113,31 @@ namespace Dbasic.Tests {
 			Assert.Contains (Path.Combine (folder, "Rat.wav"), dialogs[1]);
 		}
 
+		// Mono's player writes nothing of a WAV shorter than the device's period, so the dot is
+		// played into an ALSA file device and what reaches it is counted. The program runs in its
+		// own domain: unloading it closes the device, as leaving the program does.
+		[Fact]
+		public void DotReachesTheSoundDevice () {
+			string folder = NewFolder (), output = Path.Combine (folder, "out.raw"), conf = Path.Combine (folder, "asound.conf");
+			File.WriteAllText (conf, "pcm.!default { type file; slave.pcm \"null\"; file \"" + output + "\"; format \"raw\" }\n");
+			Environment.SetEnvironmentVariable ("ALSA_CONFIG_PATH", "/usr/share/alsa/alsa.conf:" + conf);
+			AppDomain domain = AppDomain.CreateDomain ("b4p", null, AppDomain.CurrentDomain.SetupInformation);
+			try {
+				domain.DoCallBack (DotWithSound);
+			} finally {
+				AppDomain.Unload (domain);
+				Environment.SetEnvironmentVariable ("ALSA_CONFIG_PATH", null);
+			}
+			Assert.True (new FileInfo (output).Length > 0);
+		}
+
+		static void DotWithSound () {
+			Assert.Empty (Run ("TipTecl#3\nSo#True\n", p => {
+				Click (p, "__main_btlpun");
+				Wait (500);
+			}));
+		}
+
 		[Fact]
 		public void CopyPutsTheMorseOnTheClipboard () {
 			string copied = null;
@@ -150,7 +175,8 @@ namespace Dbasic.Tests {
 					System.Windows.Forms.LinkLabel link = panel.Controls.OfType<System.Windows.Forms.LinkLabel> ().Single ();
 					typeof (System.Windows.Forms.LinkLabel).GetMethod ("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (link, new object[] { new LinkLabelLinkClickedEventArgs (link.Links[0]) });
 				}));
-				for (int i = 0; i < 100 && !File.Exists (asked); i++)
+				int i;
+			for (i = 0; i < 100 && !File.Exists (asked); i++)
 					Thread.Sleep (50);
 				Assert.Equal ("http://www.morsetools.example", File.ReadAllText (asked).Trim ());
 			} finally {
