@@ -5,8 +5,6 @@ using static Dbasic.Tests.Session;
 
 namespace Dbasic.Tests {
 	public class KeypadTests {
-		const string MorseKeypad = "TipTecl#3\nSo#False\n";
-
 		[Fact]
 		public void LetterKeysWriteTextAndMorse () {
 			Assert.Empty (Run (LetterKeypad, p => {
@@ -26,7 +24,7 @@ namespace Dbasic.Tests {
 		[Fact]
 		public void MorseKeysWriteLettersWordsAndUnknownCodes () {
 			Assert.Empty (Run (MorseKeypad, p => {
-				Assert.True (((Control)p.htControls["__main_panmor"]).Visible);
+				Assert.True (Visible (p, "__main_panmor"));
 				Keys (p, "... ");
 				Boxes (p, "s", "...  ");
 				Keys (p, " ");
@@ -45,8 +43,8 @@ namespace Dbasic.Tests {
 				Control chart = (Control)p.htControls["__main_panmodel"];
 				Assert.True (chart.Visible);
 				Assert.Equal (85, chart.Height);
-				Assert.True (((Control)p.htControls["__main_panmor"]).Visible);
-				Assert.False (((Control)p.htControls["__main_panlletr"]).Visible);
+				Assert.True (Visible (p, "__main_panmor"));
+				Assert.False (Visible (p, "__main_panlletr"));
 			}));
 		}
 

@@ -59,7 +59,7 @@ namespace Dbasic.Tests {
 			return dialogs;
 		}
 
-		public const string LetterKeypad = "TipTecl#1\nSo#False\n";
+		public const string LetterKeypad = "TipTecl#1\nSo#False\n", MorseKeypad = "TipTecl#3\nSo#False\n";
 
 		public static void Click (b4p program, string name) {
 			((Button)program.htControls[name]).PerformClick ();
@@ -92,6 +92,10 @@ namespace Dbasic.Tests {
 		public static void Keys (b4p program, string morse) {
 			foreach (char symbol in morse)
 				Click (program, symbol == '.' ? "__main_btlpun" : symbol == '-' ? "__main_btlrat" : "__main_btlesp");
+		}
+
+		public static bool Visible (b4p program, string name) {
+			return ((Control)program.htControls[name]).Visible;
 		}
 
 		public static string Text (b4p program, string name) {

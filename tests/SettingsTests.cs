@@ -17,7 +17,7 @@ namespace Dbasic.Tests {
 			Assert.True (first.quitFlag);
 			Assert.Empty (first.htControls);
 			Assert.Empty (Run (File.ReadAllText (Ini), p => {
-				Assert.True (((Control)p.htControls["__main_panmor"]).Visible);
+				Assert.True (Visible (p, "__main_panmor"));
 				Assert.Equal (85, ((Control)p.htControls["__main_panmodel"]).Height);
 				Assert.Equal (3, Bar (p).Buttons[6].ImageIndex);
 			}));
@@ -26,7 +26,7 @@ namespace Dbasic.Tests {
 		[Fact]
 		public void WithoutMorseIniTheStartAsksAndClosingWritesANewOne () {
 			bool shown = false;
-			var dialogs = Run (null, p => shown = ((Control)p.htControls["__main_panmor"]).Visible);
+			var dialogs = Run (null, p => shown = Visible (p, "__main_panmor"));
 			Assert.True (shown);
 			Assert.Contains ("_gestfiles_llegirhash", Assert.Single (dialogs));
 			Assert.Equal (new[] { "TipTecl#", "So#False" }, File.ReadAllLines (Ini));

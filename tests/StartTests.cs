@@ -17,7 +17,7 @@ namespace Dbasic.Tests {
 				Assert.Equal (75, ((Control)p.htControls["__main_textmorse"]).Height);
 				Control panel = (Control)p.htControls["__main_panlletr"];
 				letters = panel.Visible;
-				morse = ((Control)p.htControls["__main_panmor"]).Visible;
+				morse = Visible (p, "__main_panmor");
 				Assert.Equal (42, panel.Controls.Count);
 				for (int i = 0; i < 38; i++)
 					Assert.Same (panel, ((Control)p.htControls["__main_btl" + i]).Parent);

@@ -11,10 +11,6 @@ namespace Dbasic.Tests {
 	public class ToolbarTests {
 		const int Help = 0, Clear = 2, Keyboard = 4, Sound = 6, Copy = 8, Info = 10;
 
-		static bool Visible (b4p p, string name) {
-			return ((Control)p.htControls[name]).Visible;
-		}
-
 		static bool[] ClearKeyboardCopyEnabled (b4p p) {
 			return new[] { 2, 4, 8 }.Select (i => Bar (p).Buttons[i].Enabled).ToArray ();
 		}
@@ -45,7 +41,7 @@ namespace Dbasic.Tests {
 
 		[Fact]
 		public void ClearEmptiesBothBoxesAndTheHalfKeyedSymbol () {
-			Assert.Empty (Run ("TipTecl#3\nSo#False\n", p => {
+			Assert.Empty (Run (MorseKeypad, p => {
 				Keys (p, "- .");
 				Press (p, Clear);
 				Boxes (p, "", "");
