@@ -118,9 +118,8 @@ namespace Dbasic {
 				if (htControls["__paninfo_link1"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove (htControls["__paninfo_link1"]);
 				}
-				// The link position is scaled by fixX and fixY, but the pairing multiplies the
-				// first value by fixY and the second by fixX. With both at 1 the numbers pass
-				// through unchanged.
+				// The link takes its top first, then its left: 110 puts it between LabVersio and
+				// LabMail, so the first value is scaled by fixY and the second by fixX.
 				__paninfo_link1 = new LinkLabel.LinkLabel ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("paninfo", ("PanInfo")), (int)(110 * fixY), (int)(20 * fixX), (int)(200 * fixX), (int)(30 * fixY));
 				htControls["__paninfo_link1"] = __paninfo_link1;
 				CEnhancedObject.htShemotAzamim[__paninfo_link1] = "__paninfo_link1";

@@ -112,7 +112,7 @@ namespace Dbasic {
 
 		/// <summary>
 		/// Loads a "key#value" file into the shared hashtable, which is cleared first. Each line is
-		/// split on '#' and only the first two pieces are used.
+		/// split at its first '#' into key and value.
 		/// </summary>
 		private string __gestfiles_llegirhash (string var__gestfiles_arxiu) {
 			string var__gestfiles_l = "";
@@ -133,11 +133,11 @@ namespace Dbasic {
 					// if l = null then l2="@eof@"
 					{
 						// sepmots writes its result into the shared var__gestfiles_mots field
-						// rather than returning it, so it must run right before the mots[0] and
-						// mots[1] reads. A line with no '#' leaves mots with one element, mots[1]
-						// throws, and ShowError is raised for the whole load.
+						// rather than returning it, so it must run right before the mots[0] read.
+						// The value is all that follows the first '#'. A line with no '#' throws,
+						// the reader is closed and ShowError is raised for the whole load.
 						__gestfiles_sepmots (var__gestfiles_l2, ("#"));
-						((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Hash1", ("gestfiles")).ToLower (cul)]).Add ((var__gestfiles_c = var__gestfiles_mots[0]) == null ? "" : var__gestfiles_c, (var__gestfiles_cl = var__gestfiles_mots[1]) == null ? "" : var__gestfiles_cl);
+						((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Hash1", ("gestfiles")).ToLower (cul)]).Add ((var__gestfiles_c = var__gestfiles_mots[0]) == null ? "" : var__gestfiles_c, (var__gestfiles_cl = var__gestfiles_l2.Substring (var__gestfiles_c.Length + 1)) == null ? "" : var__gestfiles_cl);
 						// sepmots (l2, "#")
 						// h.add (c = mots(0), cl = mots(1))
 						if ((var__gestfiles_p = ((System.IO.StreamReader)htStreams["_" + ("GestFiles_c1").ToLower (cul)]).ReadLine ()) != null) {
@@ -157,7 +157,12 @@ namespace Dbasic {
 				// closestream c1
 				return "";  
 		}
-		catch (Exception __sllegirhashex) {	if (ShowError (__sllegirhashex, "_gestfiles_llegirhash")) return "";   }
+		catch (Exception __sllegirhashex) {
+				if (htStreams.Contains ("_" + ("GestFiles_c1").ToLower (cul))) {
+				((IStream)htStreams["_" + ("GestFiles_c1").ToLower (cul)]).Close ();
+				htStreams.Remove ("_" + ("GestFiles_c1").ToLower (cul));
+				};
+			if (ShowError (__sllegirhashex, "_gestfiles_llegirhash")) return "";   }
 		return "";} 
 
 

@@ -31,5 +31,12 @@ namespace Dbasic.Tests {
 			Assert.Contains ("_gestfiles_llegirhash", Assert.Single (dialogs));
 			Assert.Equal (new[] { "TipTecl#", "So#False" }, File.ReadAllLines (Ini));
 		}
+
+		[Fact]
+		public void ALineWithoutSeparatorIsReportedOnceAndClosingStillSaves () {
+			var dialogs = Run ("TipTecl#3\n\nSo#True\n", p => { });
+			Assert.Contains ("_gestfiles_llegirhash", Assert.Single (dialogs));
+			Assert.Equal (new[] { "TipTecl#3", "So#False" }, File.ReadAllLines (Ini));
+		}
 	}
 }
