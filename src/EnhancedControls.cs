@@ -14,7 +14,7 @@ namespace Dbasic.EnhancedControls {
 	public class CEnhancedObject {
 		b4p b;
 		// Names of the objects that are not controls (toolbar, link, libraries), by object.
-		public Hashtable htShemotAzamim = new Hashtable ();
+		public Hashtable htObjectNames = new Hashtable ();
 		Hashtable htEvents = new Hashtable (StringComparer.OrdinalIgnoreCase);
 
 		public CEnhancedObject (b4p b) {
@@ -35,10 +35,10 @@ namespace Dbasic.EnhancedControls {
 		}
 
 		/// <summary>
-		/// The Click handler of the objects in htShemotAzamim: runs the sub named after the sender.
+		/// The Click handler of the objects in htObjectNames: runs the sub named after the sender.
 		/// </summary>
-		public void MetapelEruim (object sender, EventArgs e) {
-			RaiseEvent ((string)htShemotAzamim[sender], "click");
+		public void RaiseClick (object sender, EventArgs e) {
+			RaiseEvent ((string)htObjectNames[sender], "click");
 		}
 
 		public void SetRunTimeEvent (string name, string eventName, string subName) {

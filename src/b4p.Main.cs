@@ -39,23 +39,23 @@ namespace Dbasic {
 					this.__main_ferbarramenu ();
 					// _main_ferbarramenu ()
 					if (htControls["__main_tipll"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_tipll"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_tipll"]);
 					}
 					// tipll is bound to Form1 and is reused in fermodel to make the chart labels
 					// bold.
 					__main_tipll = new FormLib.FormLib ((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef ("main", ("Form1")), this);
 					htControls["__main_tipll"] = __main_tipll;
-					CEnhancedObject.htShemotAzamim[__main_tipll] = "__main_tipll";
+					CEnhancedObject.htObjectNames[__main_tipll] = "__main_tipll";
 					__main_tipll.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("TextMorse")), bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
 					// Turns the on-screen soft keyboard off, since all input comes from the app's
 					// own keypads.
 					inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 					if (htControls["__main_hardw"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_hardw"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_hardw"]);
 					}
 					__main_hardw = new System.Hardware ();
 					htControls["__main_hardw"] = __main_hardw;
-					CEnhancedObject.htShemotAzamim[__main_hardw] = "__main_hardw";
+					CEnhancedObject.htObjectNames[__main_hardw] = "__main_hardw";
 					// Runs last so the saved settings override the defaults set in _globals.
 					this.__main_iniopcions ();
 					// _main_iniopcions ()
@@ -473,78 +473,78 @@ namespace Dbasic {
 				try {
 					// 'funcio per definir el menu
 					if (htControls["__main_menbar"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_menbar"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_menbar"]);
 					}
 					__main_menbar = new ToolBar.ToolBar ((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef ("main", ("Form1")));
 					htControls["__main_menbar"] = __main_menbar;
-					CEnhancedObject.htShemotAzamim[__main_menbar] = "__main_menbar";
-					__main_menbar.Click += new System.EventHandler(CEnhancedObject.MetapelEruim);
+					CEnhancedObject.htObjectNames[__main_menbar] = "__main_menbar";
+					__main_menbar.Click += new System.EventHandler(CEnhancedObject.RaiseClick);
 					if (htControls["__main_btbaraju"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btbaraju"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btbaraju"]);
 					}
 					__main_btbaraju = new ToolBar.ToolBarButton ();
 					htControls["__main_btbaraju"] = __main_btbaraju;
-					CEnhancedObject.htShemotAzamim[__main_btbaraju] = "__main_btbaraju";
+					CEnhancedObject.htObjectNames[__main_btbaraju] = "__main_btbaraju";
 					if (htControls["__main_btsp1"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btsp1"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btsp1"]);
 					}
 					__main_btsp1 = new ToolBar.ToolBarButton ();
 					htControls["__main_btsp1"] = __main_btsp1;
-					CEnhancedObject.htShemotAzamim[__main_btsp1] = "__main_btsp1";
+					CEnhancedObject.htObjectNames[__main_btsp1] = "__main_btsp1";
 					if (htControls["__main_btbarborr"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btbarborr"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btbarborr"]);
 					}
 					__main_btbarborr = new ToolBar.ToolBarButton ();
 					htControls["__main_btbarborr"] = __main_btbarborr;
-					CEnhancedObject.htShemotAzamim[__main_btbarborr] = "__main_btbarborr";
+					CEnhancedObject.htObjectNames[__main_btbarborr] = "__main_btbarborr";
 					if (htControls["__main_btsp2"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btsp2"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btsp2"]);
 					}
 					__main_btsp2 = new ToolBar.ToolBarButton ();
 					htControls["__main_btsp2"] = __main_btsp2;
-					CEnhancedObject.htShemotAzamim[__main_btsp2] = "__main_btsp2";
+					CEnhancedObject.htObjectNames[__main_btsp2] = "__main_btsp2";
 					if (htControls["__main_btbarvist"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btbarvist"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btbarvist"]);
 					}
 					__main_btbarvist = new ToolBar.ToolBarButton ();
 					htControls["__main_btbarvist"] = __main_btbarvist;
-					CEnhancedObject.htShemotAzamim[__main_btbarvist] = "__main_btbarvist";
+					CEnhancedObject.htObjectNames[__main_btbarvist] = "__main_btbarvist";
 					if (htControls["__main_btsp3"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btsp3"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btsp3"]);
 					}
 					__main_btsp3 = new ToolBar.ToolBarButton ();
 					htControls["__main_btsp3"] = __main_btsp3;
-					CEnhancedObject.htShemotAzamim[__main_btsp3] = "__main_btsp3";
+					CEnhancedObject.htObjectNames[__main_btsp3] = "__main_btsp3";
 					if (htControls["__main_btbarso"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btbarso"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btbarso"]);
 					}
 					__main_btbarso = new ToolBar.ToolBarButton ();
 					htControls["__main_btbarso"] = __main_btbarso;
-					CEnhancedObject.htShemotAzamim[__main_btbarso] = "__main_btbarso";
+					CEnhancedObject.htObjectNames[__main_btbarso] = "__main_btbarso";
 					if (htControls["__main_btsp4"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btsp4"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btsp4"]);
 					}
 					__main_btsp4 = new ToolBar.ToolBarButton ();
 					htControls["__main_btsp4"] = __main_btsp4;
-					CEnhancedObject.htShemotAzamim[__main_btsp4] = "__main_btsp4";
+					CEnhancedObject.htObjectNames[__main_btsp4] = "__main_btsp4";
 					if (htControls["__main_btbarcop"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btbarcop"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btbarcop"]);
 					}
 					__main_btbarcop = new ToolBar.ToolBarButton ();
 					htControls["__main_btbarcop"] = __main_btbarcop;
-					CEnhancedObject.htShemotAzamim[__main_btbarcop] = "__main_btbarcop";
+					CEnhancedObject.htObjectNames[__main_btbarcop] = "__main_btbarcop";
 					if (htControls["__main_btsp5"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btsp5"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btsp5"]);
 					}
 					__main_btsp5 = new ToolBar.ToolBarButton ();
 					htControls["__main_btsp5"] = __main_btsp5;
-					CEnhancedObject.htShemotAzamim[__main_btsp5] = "__main_btsp5";
+					CEnhancedObject.htObjectNames[__main_btsp5] = "__main_btsp5";
 					if (htControls["__main_btbarinf"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_btbarinf"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_btbarinf"]);
 					}
 					__main_btbarinf = new ToolBar.ToolBarButton ();
 					htControls["__main_btbarinf"] = __main_btbarinf;
-					CEnhancedObject.htShemotAzamim[__main_btbarinf] = "__main_btbarinf";
+					CEnhancedObject.htObjectNames[__main_btbarinf] = "__main_btbarinf";
 					// Toolbar image indices follow this Add order, not imlist1 indices. For
 					// example ImageIndex 3 is imlist1[13] and 5 is imlist1[14], which activarso
 					// switches between.
@@ -943,11 +943,11 @@ namespace Dbasic {
 					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(255, 255, 231);
 					// RGB(255,255,231)
 					if (htControls["__main_obj1"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove (htControls["__main_obj1"]);
+						CEnhancedObject.htObjectNames.Remove (htControls["__main_obj1"]);
 					}
 					__main_obj1 = new Door.Object(bool.Parse("false".ToLower(cul)));
 					htControls["__main_obj1"] = __main_obj1;
-					CEnhancedObject.htShemotAzamim[__main_obj1] = "__main_obj1";
+					CEnhancedObject.htObjectNames[__main_obj1] = "__main_obj1";
 					// obj1 = new Door.Object(false)
 					__main_obj1.FromControl ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("PanModel")));
 					// AutoScroll is set by reflection through Door.Object, since this panel type

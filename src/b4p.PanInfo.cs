@@ -66,13 +66,13 @@ namespace Dbasic {
 				if (htControls["__paninfo_formi"] != null) {
 					// Drops the old FormLib from the object-name map before making a new one, so
 					// the map does not keep a stale reference.
-					CEnhancedObject.htShemotAzamim.Remove (htControls["__paninfo_formi"]);
+					CEnhancedObject.htObjectNames.Remove (htControls["__paninfo_formi"]);
 				}
 				// This FormLib is bound to Form1 and is used below to set the version label's font
 				// style.
 				__paninfo_formi = new FormLib.FormLib ((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef ("paninfo", ("Main.Form1")), this);
 				htControls["__paninfo_formi"] = __paninfo_formi;
-				CEnhancedObject.htShemotAzamim[__paninfo_formi] = "__paninfo_formi";
+				CEnhancedObject.htObjectNames[__paninfo_formi] = "__paninfo_formi";
 				((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 				// RGB(255,255,255)
 				var__paninfo_ctlABC = Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul);
@@ -116,16 +116,16 @@ namespace Dbasic {
 				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Labversio", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor.ToArgb()));
 				// Labversio.backcolor=PanInfo.backcolor
 				if (htControls["__paninfo_link1"] != null) {
-					CEnhancedObject.htShemotAzamim.Remove (htControls["__paninfo_link1"]);
+					CEnhancedObject.htObjectNames.Remove (htControls["__paninfo_link1"]);
 				}
 				// The link takes its top first, then its left: 110 puts it between LabVersio and
 				// LabMail, so the first value is scaled by fixY and the second by fixX.
 				__paninfo_link1 = new LinkLabel.LinkLabel ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("paninfo", ("PanInfo")), (int)(110 * fixY), (int)(20 * fixX), (int)(200 * fixX), (int)(30 * fixY));
 				htControls["__paninfo_link1"] = __paninfo_link1;
-				CEnhancedObject.htShemotAzamim[__paninfo_link1] = "__paninfo_link1";
-				// Click goes through the shared MetapelEruim dispatcher, which finds the handler
+				CEnhancedObject.htObjectNames[__paninfo_link1] = "__paninfo_link1";
+				// Click goes through the shared RaiseClick dispatcher, which finds the handler
 				// by the object's registered name, here "__paninfo_link1".
-				__paninfo_link1.Click += new System.EventHandler(CEnhancedObject.MetapelEruim);
+				__paninfo_link1.Click += new System.EventHandler(CEnhancedObject.RaiseClick);
 				__paninfo_link1.Text = "www.morsetools.example";
 				__paninfo_link1.FontSize = (int)(12);
 				// link1 = PanInfo%link 110%20%200%30

@@ -193,8 +193,8 @@ namespace Dbasic {
 		public void CloseProgram() {
 			quitFlag = true;
 			shownForm = null;
-			if (CEnhancedObject.htShemotAzamim != null)
-				CEnhancedObject.htShemotAzamim.Clear();
+			if (CEnhancedObject.htObjectNames != null)
+				CEnhancedObject.htObjectNames.Clear();
 			foreach (System.Collections.DictionaryEntry entry in htStreams)
 				((IStream)entry.Value).Close();
 			htStreams.Clear();
