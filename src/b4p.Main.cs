@@ -46,10 +46,10 @@ namespace Dbasic {
 					__main_tipll = new FormLib.FormLib ((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef ("main", ("Form1")), this);
 					htControls["__main_tipll"] = __main_tipll;
 					CEnhancedObject.htObjectNames[__main_tipll] = "__main_tipll";
-					__main_tipll.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("TextMorse")), bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
+					__main_tipll.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("TextMorse")), true, false, false, false);
 					// Turns the on-screen soft keyboard off, since all input comes from the app's
 					// own keypads.
-					inputPanel.Enabled = bool.Parse("false".ToLower(cul));
+					inputPanel.Enabled = false;
 					if (htControls["__main_hardw"] != null) {
 						CEnhancedObject.htObjectNames.Remove (htControls["__main_hardw"]);
 					}
@@ -311,7 +311,7 @@ namespace Dbasic {
 					htControls.Add (var__main_objimagi.name, var__main_objimagi);
 					var__main_objimagi.AddEvents ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[11]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet", ("main")).ToLower (cul)]).Refresh ();
 					AddRuntimeEvent ("_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet", ("main")),("click").ToLower (cul),"_" + Dbasic.Other.FixRuntimeControlName ("BorrLlet", ("main")));
 					// set BtnBorrLlet.image =imlist1(11) :BtnBorrLlet.transparent=true
@@ -356,7 +356,7 @@ namespace Dbasic {
 					var__main_objimagi.AddEvents ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(200, 200, 255);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[0]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).Refresh ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).imageMode = ("cstretchimage").ToLower (cul);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLPun", ("main")).ToLower (cul)]).Refresh ();
@@ -375,7 +375,7 @@ namespace Dbasic {
 					htControls.Add (var__main_objimagi2.name, var__main_objimagi2);
 					var__main_objimagi2.AddEvents ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLRat", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[1]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLRat", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLRat", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLRat", ("main")).ToLower (cul)]).Refresh ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLRat", ("main")).ToLower (cul)]).imageMode = ("cstretchimage").ToLower (cul);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLRat", ("main")).ToLower (cul)]).Refresh ();
@@ -394,7 +394,7 @@ namespace Dbasic {
 					htControls.Add (var__main_objimagi3.name, var__main_objimagi3);
 					var__main_objimagi3.AddEvents ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLEsp", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[3]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLEsp", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLEsp", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLEsp", ("main")).ToLower (cul)]).Refresh ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLEsp", ("main")).ToLower (cul)]).imageMode = ("cstretchimage").ToLower (cul);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLEsp", ("main")).ToLower (cul)]).Refresh ();
@@ -415,7 +415,7 @@ namespace Dbasic {
 					// BtBorrPunt removes the last dot or dash of the symbol still being keyed.
 					AddRuntimeEvent ("_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")),("click").ToLower (cul),"_" + Dbasic.Other.FixRuntimeControlName ("BorrPunt", ("main")));
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[2]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")).ToLower (cul)]).Refresh ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")).ToLower (cul)]).imageMode = ("cstretchimage").ToLower (cul);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtBorrPunt", ("main")).ToLower (cul)]).Refresh ();
@@ -434,7 +434,7 @@ namespace Dbasic {
 					htControls.Add (var__main_objimagi5.name, var__main_objimagi5);
 					var__main_objimagi5.AddEvents ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLSep", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[4]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLSep", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLSep", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLSep", ("main")).ToLower (cul)]).Refresh ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLSep", ("main")).ToLower (cul)]).imageMode = ("cstretchimage").ToLower (cul);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtLSep", ("main")).ToLower (cul)]).Refresh ();
@@ -453,7 +453,7 @@ namespace Dbasic {
 					htControls.Add (var__main_objimagi6.name, var__main_objimagi6);
 					var__main_objimagi6.AddEvents ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet2", ("main")).ToLower (cul)]).MyBitmap = this.Other.GetBitmapFromString (__main_imlist1[5]);
-					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet2", ("main")).ToLower (cul)]).Transparent = bool.Parse("true".ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet2", ("main")).ToLower (cul)]).Transparent = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet2", ("main")).ToLower (cul)]).Refresh ();
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet2", ("main")).ToLower (cul)]).imageMode = ("cstretchimage").ToLower (cul);
 					((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName ("BtnBorrLlet2", ("main")).ToLower (cul)]).Refresh ();
@@ -610,9 +610,9 @@ namespace Dbasic {
 						// solletr  = hcattomor.item(ultim)
 						__main_timer1.Interval = 300;
 						// timer1.interval=300
-						__main_timer1.Enabled = bool.Parse("true".ToLower(cul));
+						__main_timer1.Enabled = true;
 						// timer1.enabled=true
-						((System.Windows.Forms.Control)__main_panlletr).Enabled = bool.Parse("false".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panlletr).Enabled = false;
 						// PanLletr.enabled=false
 					}
 					this.__main_textesscroll ();
@@ -945,7 +945,7 @@ namespace Dbasic {
 					if (htControls["__main_obj1"] != null) {
 						CEnhancedObject.htObjectNames.Remove (htControls["__main_obj1"]);
 					}
-					__main_obj1 = new Door.Object(bool.Parse("false".ToLower(cul)));
+					__main_obj1 = new Door.Object(false);
 					htControls["__main_obj1"] = __main_obj1;
 					CEnhancedObject.htObjectNames[__main_obj1] = "__main_obj1";
 					// obj1 = new Door.Object(false)
@@ -1025,7 +1025,7 @@ namespace Dbasic {
 						htControls.Add (var__main_objet.name, var__main_objet);
 						((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).Font = new System.Drawing.Font (((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).Font.Name, (float)(10), ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).Font.Style);
 						((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BackColor.ToArgb()));
-						__main_tipll.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("Etq" + var__main_i)), bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
+						__main_tipll.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("Etq" + var__main_i)), true, false, false, false);
 						// A new column starts once y passes 200, 55 pixels to the right. Rows then
 						// run y = 1, 21, ..., 201, so each column holds 11 labels.
 						var__main_y = ((var__main_y == "" ? 0 : double.Parse (var__main_y, Dbasic.Other.CUL)) + 20).ToString (Dbasic.Other.CUL);
@@ -1072,7 +1072,7 @@ namespace Dbasic {
 					// if modelfet = false then _main_fermodel ()
 					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Height = (int)((var__main_a == "" ? 0 : double.Parse (var__main_a, Dbasic.Other.CUL)) * fixY);
 					// PanModel.height = a
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = bool.Parse("true".ToLower(cul));
+					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = true;
 					// PanModel.visible=true
 					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BringToFront ();	// PanModel.BringToFrontRot
 					var__main_modelveu = ("true").ToLower (cul);
@@ -1088,15 +1088,15 @@ namespace Dbasic {
 			/// </summary>
 			private string __main_amagmodel () {
 				try {
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = bool.Parse("false".ToLower(cul));
+					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = false;
 					// PanModel.visible=false
-					__main_btbarborr.Enabled = bool.Parse("true".ToLower(cul));
+					__main_btbarborr.Enabled = true;
 					// btbarborr.enabled=true
-					__main_btbarvist.Enabled = bool.Parse("true".ToLower(cul));
+					__main_btbarvist.Enabled = true;
 					// btbarvist.enabled=true
-					__main_btbarcop.Enabled = bool.Parse("true".ToLower(cul));
+					__main_btbarcop.Enabled = true;
 					// btbarcop.enabled=true
-					__main_btbaraju.Pushed = bool.Parse("false".ToLower(cul));
+					__main_btbaraju.Pushed = false;
 					// btbaraju.pushed=false
 					var__main_modelveu = ("false").ToLower (cul);
 					// modelveu = "false"
@@ -1112,7 +1112,7 @@ namespace Dbasic {
 			private string __main_textcat_keypress (string var__main_key) {
 				try {
 					// 'empleo aquest link per a que no sense possible escriure al textbox text1
-					__main_textcat.handled = bool.Parse("true".ToLower(cul));
+					__main_textcat.handled = true;
 					// textcat.handled=true
 					return "";
 			}
@@ -1122,7 +1122,7 @@ namespace Dbasic {
 			private string __main_textmorse_keypress (string var__main_key) {
 				try {
 					// 'empleo aquest link per a que no sense possible escriure al textbox text1
-					__main_textmorse.handled = bool.Parse("true".ToLower(cul));
+					__main_textmorse.handled = true;
 					// textmorse.handled=true
 					return "";
 			}
@@ -1155,15 +1155,15 @@ namespace Dbasic {
 								// _main_canviateclat ()
 							}
 							else {
-								__main_btbaraju.Pushed = bool.Parse("true".ToLower(cul));
+								__main_btbaraju.Pushed = true;
 								// btbaraju.pushed=true
-								__main_btbarborr.Enabled = bool.Parse("true".ToLower(cul));
+								__main_btbarborr.Enabled = true;
 								// btbarborr.enabled=true
-								__main_btbarvist.Enabled = bool.Parse("false".ToLower(cul));
+								__main_btbarvist.Enabled = false;
 								// btbarvist.enabled=false
-								__main_btbarcop.Enabled = bool.Parse("false".ToLower(cul));
+								__main_btbarcop.Enabled = false;
 								// btbarcop.enabled=false
-								__main_btbarborr.Enabled = bool.Parse("false".ToLower(cul));
+								__main_btbarborr.Enabled = false;
 								// btbarborr.enabled=false
 								this.__main_veumodel ("268");
 								// _main_veumodel "268"
@@ -1276,28 +1276,28 @@ namespace Dbasic {
 				try {
 					// 'funció per canviar el tipus de teclat
 					if (LCompareEqual (var__main_tiptecl, ("1").ToLower (cul))) {
-						((System.Windows.Forms.Control)__main_panlletr).Visible = bool.Parse("true".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panlletr).Visible = true;
 						// panlletr.visible=true
-						((System.Windows.Forms.Control)__main_panmor).Visible = bool.Parse("false".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panmor).Visible = false;
 						// panmor.visible=false
 					}
 					else if (LCompareEqual (var__main_tiptecl, ("2").ToLower (cul))) {
 						this.__main_veumodel ("85");
 						// _main_veumodel "85"
 						//    'finestra amb la generacio mirall de teclat
-						((System.Windows.Forms.Control)__main_panmor).Visible = bool.Parse("true".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panmor).Visible = true;
 						// panmor.visible=true
-						((System.Windows.Forms.Control)__main_panlletr).Visible = bool.Parse("false".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panlletr).Visible = false;
 						// panlletr.visible=false
 					}
 					else {
-						((System.Windows.Forms.Control)__main_panlletr).Visible = bool.Parse("false".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panlletr).Visible = false;
 						// panlletr.visible=false
-						((System.Windows.Forms.Control)__main_panmor).Visible = bool.Parse("true".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panmor).Visible = true;
 						// panmor.visible=true
 						if (LCompareEqual (var__main_modelfet, ("true").ToLower (cul))) {
 							// if modelfet = "true" then
-							((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = bool.Parse("false".ToLower(cul));
+							((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = false;
 							// PanModel.visible=false
 						}
 						// end if
@@ -1359,13 +1359,13 @@ namespace Dbasic {
 					}
 					if (Dbasic.Other.CompareNumbers ((var__main_solletr.Length), 0) > 0) {
 						// if len(solletr) > 0 then
-						__main_timer1.Enabled = bool.Parse("true".ToLower(cul));
+						__main_timer1.Enabled = true;
 						// timer1.enabled=true
 					}
 					else {
-						__main_timer1.Enabled = bool.Parse("false".ToLower(cul));
+						__main_timer1.Enabled = false;
 						// timer1.enabled=false
-						((System.Windows.Forms.Control)__main_panlletr).Enabled = bool.Parse("true".ToLower(cul));
+						((System.Windows.Forms.Control)__main_panlletr).Enabled = true;
 						// PanLletr.enabled = true
 					}
 					return "";
@@ -1440,7 +1440,7 @@ namespace Dbasic {
 			__main_timer1 = new Dbasic.EnhancedControls.CEnhancedTimer(this);
 			__main_timer1.name = "__main_timer1";
 			// The timer starts disabled. It only runs while a letter's code is being played.
-			__main_timer1.Enabled = bool.Parse("false".ToLower(cul));
+			__main_timer1.Enabled = false;
 			__main_timer1.Interval = (int)(500);
 			__main_timer1.AddEvents ();
 			htControls.Add ("__main_timer1", __main_timer1);
@@ -1473,8 +1473,8 @@ namespace Dbasic {
 			((System.Windows.Forms.Control)__main_panmor).Width = (int)(240);
 			((System.Windows.Forms.Control)__main_panmor).Height = (int)(102);
 			((System.Windows.Forms.Control)__main_panmor).BackColor = System.Drawing.Color.FromArgb(211, 211, 211);
-			((System.Windows.Forms.Control)__main_panmor).Enabled = bool.Parse("true".ToLower(cul));
-			((System.Windows.Forms.Control)__main_panmor).Visible = bool.Parse("true".ToLower(cul));
+			((System.Windows.Forms.Control)__main_panmor).Enabled = true;
+			((System.Windows.Forms.Control)__main_panmor).Visible = true;
 			__main_panmor.AddEvents();
 			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_panmor);
 			htControls.Add(("__main_panmor").ToLower (cul), __main_panmor);
@@ -1485,8 +1485,8 @@ namespace Dbasic {
 			((System.Windows.Forms.Control)__main_panlletr).Width = (int)(236);
 			((System.Windows.Forms.Control)__main_panlletr).Height = (int)(85);
 			((System.Windows.Forms.Control)__main_panlletr).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			((System.Windows.Forms.Control)__main_panlletr).Enabled = bool.Parse("true".ToLower(cul));
-			((System.Windows.Forms.Control)__main_panlletr).Visible = bool.Parse("false".ToLower(cul));
+			((System.Windows.Forms.Control)__main_panlletr).Enabled = true;
+			((System.Windows.Forms.Control)__main_panlletr).Visible = false;
 			__main_panlletr.AddEvents();
 			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_panlletr);
 			htControls.Add(("__main_panlletr").ToLower (cul), __main_panlletr);
@@ -1498,12 +1498,12 @@ namespace Dbasic {
 			((System.Windows.Forms.Control)__main_textmorse).Text = ("").ToLower(cul);
 			((System.Windows.Forms.Control)__main_textmorse).BackColor = System.Drawing.Color.FromArgb(255, 255, 220);
 			((System.Windows.Forms.Control)__main_textmorse).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-			((System.Windows.Forms.Control)__main_textmorse).Enabled = bool.Parse("true".ToLower(cul));
-			((System.Windows.Forms.Control)__main_textmorse).Visible = bool.Parse("true".ToLower(cul));
+			((System.Windows.Forms.Control)__main_textmorse).Enabled = true;
+			((System.Windows.Forms.Control)__main_textmorse).Visible = true;
 			((System.Windows.Forms.Control)__main_textmorse).Height = (int)(75);
 			((System.Windows.Forms.Control)__main_textmorse).Font = new System.Drawing.Font(((System.Windows.Forms.Control)__main_textmorse).Font.Name, (float)(11), ((System.Windows.Forms.Control)__main_textmorse).Font.Style);
 			// The Morse text box is multiline so long Morse wraps instead of scrolling sideways.
-			__main_textmorse.multiline = bool.Parse("true".ToLower(cul));
+			__main_textmorse.multiline = true;
 			__main_textmorse.AddEvents();
 			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_textmorse);
 			htControls.Add(("__main_textmorse").ToLower (cul), __main_textmorse);
@@ -1515,11 +1515,11 @@ namespace Dbasic {
 			((System.Windows.Forms.Control)__main_textcat).Text = ("").ToLower(cul);
 			((System.Windows.Forms.Control)__main_textcat).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 			((System.Windows.Forms.Control)__main_textcat).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-			((System.Windows.Forms.Control)__main_textcat).Enabled = bool.Parse("true".ToLower(cul));
-			((System.Windows.Forms.Control)__main_textcat).Visible = bool.Parse("true".ToLower(cul));
+			((System.Windows.Forms.Control)__main_textcat).Enabled = true;
+			((System.Windows.Forms.Control)__main_textcat).Visible = true;
 			((System.Windows.Forms.Control)__main_textcat).Height = (int)(75);
 			((System.Windows.Forms.Control)__main_textcat).Font = new System.Drawing.Font(((System.Windows.Forms.Control)__main_textcat).Font.Name, (float)(9), ((System.Windows.Forms.Control)__main_textcat).Font.Style);
-			__main_textcat.multiline = bool.Parse("true".ToLower(cul));
+			__main_textcat.multiline = true;
 			__main_textcat.AddEvents();
 			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_textcat);
 			htControls.Add(("__main_textcat").ToLower (cul), __main_textcat);

@@ -110,7 +110,7 @@ namespace Dbasic {
 				htControls.Remove (var__paninfo_objet.name);
 				htControls.Add (var__paninfo_objet.name, var__paninfo_objet);
 				// LabVersio=new label:LabVersio.left=30:LabVersio.Top=77:LabVersio.Width=200:LabVersio.height=25:LabVersio.caption="MorseUtil   Ver 2.0 " : LabVersio.forecolor = rgb(0,0,0)::PanInfo.add(LabVersio)
-				__paninfo_formi.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("paninfo", ("LabVersio")), bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
+				__paninfo_formi.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("paninfo", ("LabVersio")), true, false, false, false);
 				((System.Windows.Forms.Control)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabVersio", ("paninfo")).ToLower (cul)]).Font = new System.Drawing.Font (((System.Windows.Forms.Control)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabVersio", ("paninfo")).ToLower (cul)]).Font.Name, (float)(12), ((System.Windows.Forms.Control)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabVersio", ("paninfo")).ToLower (cul)]).Font.Style);
 				// FormLib.setfontstyle(LabVersio,true,false,false,false)
 				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Labversio", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor.ToArgb()));
