@@ -598,9 +598,9 @@ namespace Dbasic {
 					}
 					// if partmor <> "" then _main_escriupartmor()
 					var__main_ultim = ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_" + Dbasic.Other.FixRuntimeControlName (Dbasic.Other.UnfixModuleName (sender.Substring(1, sender.Length - 1)), ("main")).ToLower (cul)]).Text;
-					((System.Windows.Forms.Control)__main_textcat).Text = ((System.Windows.Forms.Control)__main_textcat).Text + var__main_ultim;
+					__main_textcat.Text = __main_textcat.Text + var__main_ultim;
 					// textcat.text = textcat.text & ultim
-					((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + __main_hcattomor.Item (var__main_ultim) + "  ";
+					__main_textmorse.Text = __main_textmorse.Text + __main_hcattomor.Item (var__main_ultim) + "  ";
 					// textmorse.text= textmorse.text & hcattomor.item(ultim) & "  "
 					if (LCompareEqual (var__main_soactiu, ("true").ToLower (cul))) {
 						// The keypad is disabled while the code plays so a second press cannot
@@ -612,7 +612,7 @@ namespace Dbasic {
 						// timer1.interval=300
 						__main_timer1.Enabled = true;
 						// timer1.enabled=true
-						((System.Windows.Forms.Control)__main_panlletr).Enabled = false;
+						__main_panlletr.Enabled = false;
 						// PanLletr.enabled=false
 					}
 					this.__main_textesscroll ();
@@ -632,9 +632,9 @@ namespace Dbasic {
 						this.__main_escriupartmor ();
 					}
 					// if partmor <> "" then _main_escriupartmor()
-					((System.Windows.Forms.Control)__main_textcat).Text = ((System.Windows.Forms.Control)__main_textcat).Text + " ";
+					__main_textcat.Text = __main_textcat.Text + " ";
 					// textcat.text = textcat.text & " "
-					((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + "/  ";
+					__main_textmorse.Text = __main_textmorse.Text + "/  ";
 					// textmorse.text= textmorse.text & "/  "
 					this.__main_textesscroll ();
 					// _main_textesscroll ()
@@ -650,7 +650,7 @@ namespace Dbasic {
 			private string __main_btlpun_click () {
 				try {
 					// ''cridat quan clik al punt
-					((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + ".";
+					__main_textmorse.Text = __main_textmorse.Text + ".";
 					// textmorse.text= textmorse.text & "."
 					var__main_partmor = var__main_partmor + ".";
 					// partmor = partmor & "."
@@ -673,7 +673,7 @@ namespace Dbasic {
 			private string __main_btlrat_click () {
 				try {
 					// ''cridat quan clik al ratlla
-					((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + "-";
+					__main_textmorse.Text = __main_textmorse.Text + "-";
 					// textmorse.text= textmorse.text & "-"
 					var__main_partmor = var__main_partmor + "-";
 					// partmor = partmor & "-"
@@ -703,9 +703,9 @@ namespace Dbasic {
 					}
 					// if partmor <> "" then _main_escriupartmor()
 					if (LCompareEqual (var__main_ultimpuls, "E")) {
-						((System.Windows.Forms.Control)__main_textcat).Text = ((System.Windows.Forms.Control)__main_textcat).Text + " ";
+						__main_textcat.Text = __main_textcat.Text + " ";
 						// textcat.text = textcat.text & " "
-						((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + "/  ";
+						__main_textmorse.Text = __main_textmorse.Text + "/  ";
 						// textmorse.text= textmorse.text & "/  "
 						var__main_ultimpuls = "S";
 						// ultimpuls = "S"
@@ -730,15 +730,15 @@ namespace Dbasic {
 				try {
 					var__main_x = this.__main_tradllet ();
 					// x= _main_tradllet()
-					((System.Windows.Forms.Control)__main_textcat).Text = ((System.Windows.Forms.Control)__main_textcat).Text + var__main_x + " ";
+					__main_textcat.Text = __main_textcat.Text + var__main_x + " ";
 					// textcat.text = textcat.text & x & " "
 					var__main_partmor = "";
 					// partmor = ""
 					if (LCompareEqual (var__main_ultimpuls, "R") || LCompareEqual (var__main_ultimpuls, "P")) {
-						((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + "  ";
+						__main_textmorse.Text = __main_textmorse.Text + "  ";
 						// textmorse.text= textmorse.text & "  "
 					}
-					((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + "/  ";
+					__main_textmorse.Text = __main_textmorse.Text + "/  ";
 					// textmorse.text= textmorse.text & "/  "
 					var__main_ultimpuls = "S";
 					// ultimpuls = "S"
@@ -759,11 +759,11 @@ namespace Dbasic {
 					// 'funcio per escriure el valor de partmor als formss
 					var__main_ultim = this.__main_tradllet ();
 					// ultim = _main_tradllet ()
-					((System.Windows.Forms.Control)__main_textcat).Text = ((System.Windows.Forms.Control)__main_textcat).Text + var__main_ultim;
+					__main_textcat.Text = __main_textcat.Text + var__main_ultim;
 					// textcat.text = textcat.text & ultim
 					var__main_partmor = "";
 					// partmor= ""
-					((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text + "  ";
+					__main_textmorse.Text = __main_textmorse.Text + "  ";
 					// textmorse.text= textmorse.text & "  "
 					return "";
 			}
@@ -810,7 +810,7 @@ namespace Dbasic {
 						// back to the previous space instead of using a length from the table.
 						var__main_xar = this.__main_calcmorlerr ();
 						// xar=_main_calcmorlerr()
-						((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text.Remove((int)(((System.Windows.Forms.Control)__main_textmorse).Text.Length - (var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))), (int)((var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))));
+						__main_textmorse.Text = __main_textmorse.Text.Remove((int)(__main_textmorse.Text.Length - (var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))), (int)((var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))));
 						// textmorse.text=left(textmorse.text,len(textmorse.text)-xar)
 						var__main_partmor = "";
 						// partmor=""
@@ -818,11 +818,11 @@ namespace Dbasic {
 					else {
 						// With empty text there is nothing to delete and the Morse box is left
 						// unchanged.
-						var__main_lentxt = "" + Convert.ToString (((System.Windows.Forms.Control)__main_textcat).Text.Length);
+						var__main_lentxt = "" + Convert.ToString (__main_textcat.Text.Length);
 						// lentxt=len(textcat.text)
 						if (Dbasic.Other.CompareNumbers ((var__main_lentxt == "" ? 0 : double.Parse (var__main_lentxt, Dbasic.Other.CUL)), 0) > 0) {
 							// if lentxt>0 then
-							var__main_ultill = "" + Convert.ToString (((System.Windows.Forms.Control)__main_textcat).Text[(int)(((System.Windows.Forms.Control)__main_textcat).Text.Length - 1)]);
+							var__main_ultill = "" + Convert.ToString (__main_textcat.Text[__main_textcat.Text.Length - 1]);
 							// ultill=mid(textcat.text,lentxt,1)
 							var__main_xar = "" + Convert.ToString (__main_hcattomor.Item (var__main_ultill).Length + 2);
 							// xar=hcattomor.item(ultill).length+2
@@ -831,9 +831,9 @@ namespace Dbasic {
 								var__main_xar = this.__main_calcmorlerr ();
 								// xar=_main_calcmorlerr()
 							}
-							((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text.Remove((int)(((System.Windows.Forms.Control)__main_textmorse).Text.Length - (var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))), (int)((var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))));
+							__main_textmorse.Text = __main_textmorse.Text.Remove((int)(__main_textmorse.Text.Length - (var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))), (int)((var__main_xar == "" ? 0 : double.Parse (var__main_xar, Dbasic.Other.CUL))));
 							// textmorse.text=left(textmorse.text,len(textmorse.text)-xar)
-							((System.Windows.Forms.Control)__main_textcat).Text = ((System.Windows.Forms.Control)__main_textcat).Text.Remove((int)(((System.Windows.Forms.Control)__main_textcat).Text.Length - 1), 1);
+							__main_textcat.Text = __main_textcat.Text.Remove(__main_textcat.Text.Length - 1, 1);
 							// textcat.text=left(textcat.text,len(textcat.text)-1)
 						}
 						// end if
@@ -863,7 +863,7 @@ namespace Dbasic {
 					// i=2
 					var__main_ss = "1";
 					// ss=1
-					var__main_l = "" + Convert.ToString (((System.Windows.Forms.Control)__main_textmorse).Text.Length);
+					var__main_l = "" + Convert.ToString (__main_textmorse.Text.Length);
 					// l=len(textmorse.text)
 					while (!LCompareEqual (var__main_ss, (" ").ToLower (cul))) {
 						// while ss<>" "
@@ -871,7 +871,7 @@ namespace Dbasic {
 						// i=i+ 1
 						if (Dbasic.Other.CompareNumbers ((var__main_l == "" ? 0 : double.Parse (var__main_l, Dbasic.Other.CUL)) - (var__main_i == "" ? 0 : double.Parse (var__main_i, Dbasic.Other.CUL)), -1) > 0) {
 							// if  l - i > -1 then
-							var__main_ss = ((System.Windows.Forms.Control)__main_textmorse).Text[(int)((var__main_l == "" ? 0 : double.Parse (var__main_l, Dbasic.Other.CUL)) - (var__main_i == "" ? 0 : double.Parse (var__main_i, Dbasic.Other.CUL)))].ToString ();
+							var__main_ss = __main_textmorse.Text[(int)((var__main_l == "" ? 0 : double.Parse (var__main_l, Dbasic.Other.CUL)) - (var__main_i == "" ? 0 : double.Parse (var__main_i, Dbasic.Other.CUL)))].ToString ();
 							// ss=mid(textmorse.text,l - i,1)
 						}
 						else {
@@ -894,7 +894,7 @@ namespace Dbasic {
 			private string __main_borrpunt () {
 				try {
 					if (!LCompareEqual (var__main_partmor, "")) {
-						((System.Windows.Forms.Control)__main_textmorse).Text = ((System.Windows.Forms.Control)__main_textmorse).Text.Remove((int)(((System.Windows.Forms.Control)__main_textmorse).Text.Length - 1), 1);
+						__main_textmorse.Text = __main_textmorse.Text.Remove(__main_textmorse.Text.Length - 1, 1);
 						// textmorse.text=left(textmorse.text,len(textmorse.text)-1)
 						var__main_partmor = var__main_partmor.Remove((int)(var__main_partmor.Length - 1), 1);
 						// partmor=left(partmor,len(partmor)-1)
@@ -940,7 +940,7 @@ namespace Dbasic {
 					htControls.Remove (var__main_objpanel.name);
 					htControls.Add (var__main_objpanel.name, var__main_objpanel);
 					var__main_objpanel.AddEvents ();
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(255, 255, 231);
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(255, 255, 231);
 					// RGB(255,255,231)
 					if (htControls["__main_obj1"] != null) {
 						CEnhancedObject.htObjectNames.Remove (htControls["__main_obj1"]);
@@ -1024,7 +1024,7 @@ namespace Dbasic {
 						htControls.Remove (var__main_objet.name);
 						htControls.Add (var__main_objet.name, var__main_objet);
 						((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).Font = new System.Drawing.Font (((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).Font.Name, (float)(10), ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).Font.Style);
-						((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BackColor.ToArgb()));
+						((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Etq" + var__main_i, ("main")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BackColor.ToArgb()));
 						__main_tipll.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("main", ("Etq" + var__main_i)), true, false, false, false);
 						// A new column starts once y passes 200, 55 pixels to the right. Rows then
 						// run y = 1, 21, ..., 201, so each column holds 11 labels.
@@ -1070,11 +1070,11 @@ namespace Dbasic {
 						// _main_fermodel ()
 					}
 					// if modelfet = false then _main_fermodel ()
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Height = (int)((var__main_a == "" ? 0 : double.Parse (var__main_a, Dbasic.Other.CUL)) * fixY);
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Height = (int)((var__main_a == "" ? 0 : double.Parse (var__main_a, Dbasic.Other.CUL)) * fixY);
 					// PanModel.height = a
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = true;
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = true;
 					// PanModel.visible=true
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BringToFront ();	// PanModel.BringToFrontRot
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).BringToFront ();	// PanModel.BringToFrontRot
 					var__main_modelveu = ("true").ToLower (cul);
 					// modelveu = "true"
 					return "";
@@ -1088,7 +1088,7 @@ namespace Dbasic {
 			/// </summary>
 			private string __main_amagmodel () {
 				try {
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = false;
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = false;
 					// PanModel.visible=false
 					__main_btbarborr.Enabled = true;
 					// btbarborr.enabled=true
@@ -1175,9 +1175,9 @@ namespace Dbasic {
 						;
 						if (LCompareEqual (var__main_W, ("2").ToLower (cul))) {
 							// if  W = 2 then 'eliminar
-							((System.Windows.Forms.Control)__main_textcat).Text = ("");
+							__main_textcat.Text = "";
 							// textcat.text = ""
-							((System.Windows.Forms.Control)__main_textmorse).Text = ("");
+							__main_textmorse.Text = "";
 							// textmorse.text=""
 							var__main_partmor = ("");
 							// partmor=""
@@ -1216,7 +1216,7 @@ namespace Dbasic {
 						;
 						if (LCompareEqual (var__main_W, ("8").ToLower (cul))) {
 							// if  W = 8 then 'copiar
-							__main_hardw.SetClipboardData (((System.Windows.Forms.Control)__main_textmorse).Text);
+							__main_hardw.SetClipboardData (__main_textmorse.Text);
 							// hardw.SetClipboardData (textmorse.text)
 							var__main_flag = true;
 							// flag=true
@@ -1255,13 +1255,13 @@ namespace Dbasic {
 				try {
 					// 'Funció per quan el text
 					// 'arriba al final de la caixa
-					if (Dbasic.Other.CompareNumbers (((System.Windows.Forms.Control)__main_textcat).Text.Length, 0) > 0) {
-						((System.Windows.Forms.TextBoxBase)__main_textmorse).SelectionStart = (int)(((System.Windows.Forms.Control)__main_textmorse).Text.Length - 1);
-						((System.Windows.Forms.TextBoxBase)__main_textmorse).ScrollToCaret ();
-						((System.Windows.Forms.TextBoxBase)__main_textcat).SelectionStart = (int)(((System.Windows.Forms.Control)__main_textcat).Text.Length - 1);
-						((System.Windows.Forms.TextBoxBase)__main_textcat).ScrollToCaret ();
+					if (Dbasic.Other.CompareNumbers (__main_textcat.Text.Length, 0) > 0) {
+						__main_textmorse.SelectionStart = __main_textmorse.Text.Length - 1;
+						__main_textmorse.ScrollToCaret ();
+						__main_textcat.SelectionStart = __main_textcat.Text.Length - 1;
+						__main_textcat.ScrollToCaret ();
 					}
-					((System.Windows.Forms.Control)__main_form1).Focus ();
+					__main_form1.Focus ();
 					return "";
 			}
 			catch (Exception __smain_textesscrollex) {	if (ShowError (__smain_textesscrollex, "_main_textesscroll")) return "";   }
@@ -1276,28 +1276,28 @@ namespace Dbasic {
 				try {
 					// 'funció per canviar el tipus de teclat
 					if (LCompareEqual (var__main_tiptecl, ("1").ToLower (cul))) {
-						((System.Windows.Forms.Control)__main_panlletr).Visible = true;
+						__main_panlletr.Visible = true;
 						// panlletr.visible=true
-						((System.Windows.Forms.Control)__main_panmor).Visible = false;
+						__main_panmor.Visible = false;
 						// panmor.visible=false
 					}
 					else if (LCompareEqual (var__main_tiptecl, ("2").ToLower (cul))) {
 						this.__main_veumodel ("85");
 						// _main_veumodel "85"
 						//    'finestra amb la generacio mirall de teclat
-						((System.Windows.Forms.Control)__main_panmor).Visible = true;
+						__main_panmor.Visible = true;
 						// panmor.visible=true
-						((System.Windows.Forms.Control)__main_panlletr).Visible = false;
+						__main_panlletr.Visible = false;
 						// panlletr.visible=false
 					}
 					else {
-						((System.Windows.Forms.Control)__main_panlletr).Visible = false;
+						__main_panlletr.Visible = false;
 						// panlletr.visible=false
-						((System.Windows.Forms.Control)__main_panmor).Visible = true;
+						__main_panmor.Visible = true;
 						// panmor.visible=true
 						if (LCompareEqual (var__main_modelfet, ("true").ToLower (cul))) {
 							// if modelfet = "true" then
-							((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = false;
+							((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanModel", ("main")).ToLower (cul)]).Visible = false;
 							// PanModel.visible=false
 						}
 						// end if
@@ -1365,7 +1365,7 @@ namespace Dbasic {
 					else {
 						__main_timer1.Enabled = false;
 						// timer1.enabled=false
-						((System.Windows.Forms.Control)__main_panlletr).Enabled = true;
+						__main_panlletr.Enabled = true;
 						// PanLletr.enabled = true
 					}
 					return "";
@@ -1431,10 +1431,10 @@ namespace Dbasic {
 			htSubs.Add("__gestfiles_newh", new del0(__gestfiles_newh));
 			__main_form1 = new Dbasic.EnhancedControls.CEnhancedForm (this);
 			__main_form1.name = "__main_form1";
-			((System.Windows.Forms.Control)__main_form1).Text = "Morse";
-			((System.Windows.Forms.Control)__main_form1).BackColor = System.Drawing.Color.FromArgb(211, 211, 211);
+			__main_form1.Text = "Morse";
+			__main_form1.BackColor = System.Drawing.Color.FromArgb(211, 211, 211);
 			// Paints the form background once with its own colour.
-			__main_form1.graphics.FillRectangle (new System.Drawing.SolidBrush(((System.Windows.Forms.Control)__main_form1).BackColor), 0, 0, ((System.Windows.Forms.Control)__main_form1).Width, ((System.Windows.Forms.Control)__main_form1).Height);
+			__main_form1.graphics.FillRectangle (new System.Drawing.SolidBrush(__main_form1.BackColor), 0, 0, __main_form1.Width, __main_form1.Height);
 			__main_form1.AddEvents ();
 			htControls.Add ("__main_form1", __main_form1);
 			__main_timer1 = new Dbasic.EnhancedControls.CEnhancedTimer(this);
@@ -1468,60 +1468,60 @@ namespace Dbasic {
 			htControls.Add(("__main_hmortocat").ToLower (cul), __main_hmortocat);
 			__main_panmor = new Dbasic.EnhancedControls.CEnhancedPanel(this);
 			__main_panmor.name = ("__main_panmor").ToLower(cul);
-			((System.Windows.Forms.Control)__main_panmor).Left = (int)(0);
-			((System.Windows.Forms.Control)__main_panmor).Top = (int)(166);
-			((System.Windows.Forms.Control)__main_panmor).Width = (int)(240);
-			((System.Windows.Forms.Control)__main_panmor).Height = (int)(102);
-			((System.Windows.Forms.Control)__main_panmor).BackColor = System.Drawing.Color.FromArgb(211, 211, 211);
-			((System.Windows.Forms.Control)__main_panmor).Enabled = true;
-			((System.Windows.Forms.Control)__main_panmor).Visible = true;
+			__main_panmor.Left = 0;
+			__main_panmor.Top = 166;
+			__main_panmor.Width = 240;
+			__main_panmor.Height = 102;
+			__main_panmor.BackColor = System.Drawing.Color.FromArgb(211, 211, 211);
+			__main_panmor.Enabled = true;
+			__main_panmor.Visible = true;
 			__main_panmor.AddEvents();
-			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_panmor);
+			__main_form1.Controls.Add (__main_panmor);
 			htControls.Add(("__main_panmor").ToLower (cul), __main_panmor);
 			__main_panlletr = new Dbasic.EnhancedControls.CEnhancedPanel(this);
 			__main_panlletr.name = ("__main_panlletr").ToLower(cul);
-			((System.Windows.Forms.Control)__main_panlletr).Left = (int)(2);
-			((System.Windows.Forms.Control)__main_panlletr).Top = (int)(165);
-			((System.Windows.Forms.Control)__main_panlletr).Width = (int)(236);
-			((System.Windows.Forms.Control)__main_panlletr).Height = (int)(85);
-			((System.Windows.Forms.Control)__main_panlletr).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			((System.Windows.Forms.Control)__main_panlletr).Enabled = true;
-			((System.Windows.Forms.Control)__main_panlletr).Visible = false;
+			__main_panlletr.Left = 2;
+			__main_panlletr.Top = 165;
+			__main_panlletr.Width = 236;
+			__main_panlletr.Height = 85;
+			__main_panlletr.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+			__main_panlletr.Enabled = true;
+			__main_panlletr.Visible = false;
 			__main_panlletr.AddEvents();
-			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_panlletr);
+			__main_form1.Controls.Add (__main_panlletr);
 			htControls.Add(("__main_panlletr").ToLower (cul), __main_panlletr);
 			__main_textmorse = new Dbasic.EnhancedControls.CEnhancedTextBox(this);
 			__main_textmorse.name = ("__main_textmorse").ToLower(cul);
-			((System.Windows.Forms.Control)__main_textmorse).Left = (int)(3);
-			((System.Windows.Forms.Control)__main_textmorse).Top = (int)(87);
-			((System.Windows.Forms.Control)__main_textmorse).Width = (int)(234);
-			((System.Windows.Forms.Control)__main_textmorse).Text = ("").ToLower(cul);
-			((System.Windows.Forms.Control)__main_textmorse).BackColor = System.Drawing.Color.FromArgb(255, 255, 220);
-			((System.Windows.Forms.Control)__main_textmorse).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-			((System.Windows.Forms.Control)__main_textmorse).Enabled = true;
-			((System.Windows.Forms.Control)__main_textmorse).Visible = true;
-			((System.Windows.Forms.Control)__main_textmorse).Height = (int)(75);
-			((System.Windows.Forms.Control)__main_textmorse).Font = new System.Drawing.Font(((System.Windows.Forms.Control)__main_textmorse).Font.Name, (float)(11), ((System.Windows.Forms.Control)__main_textmorse).Font.Style);
+			__main_textmorse.Left = 3;
+			__main_textmorse.Top = 87;
+			__main_textmorse.Width = 234;
+			__main_textmorse.Text = "";
+			__main_textmorse.BackColor = System.Drawing.Color.FromArgb(255, 255, 220);
+			__main_textmorse.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			__main_textmorse.Enabled = true;
+			__main_textmorse.Visible = true;
+			__main_textmorse.Height = 75;
+			__main_textmorse.Font = new System.Drawing.Font(__main_textmorse.Font.Name, 11, __main_textmorse.Font.Style);
 			// The Morse text box is multiline so long Morse wraps instead of scrolling sideways.
 			__main_textmorse.multiline = true;
 			__main_textmorse.AddEvents();
-			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_textmorse);
+			__main_form1.Controls.Add (__main_textmorse);
 			htControls.Add(("__main_textmorse").ToLower (cul), __main_textmorse);
 			__main_textcat = new Dbasic.EnhancedControls.CEnhancedTextBox(this);
 			__main_textcat.name = ("__main_textcat").ToLower(cul);
-			((System.Windows.Forms.Control)__main_textcat).Left = (int)(3);
-			((System.Windows.Forms.Control)__main_textcat).Top = (int)(5);
-			((System.Windows.Forms.Control)__main_textcat).Width = (int)(234);
-			((System.Windows.Forms.Control)__main_textcat).Text = ("").ToLower(cul);
-			((System.Windows.Forms.Control)__main_textcat).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			((System.Windows.Forms.Control)__main_textcat).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-			((System.Windows.Forms.Control)__main_textcat).Enabled = true;
-			((System.Windows.Forms.Control)__main_textcat).Visible = true;
-			((System.Windows.Forms.Control)__main_textcat).Height = (int)(75);
-			((System.Windows.Forms.Control)__main_textcat).Font = new System.Drawing.Font(((System.Windows.Forms.Control)__main_textcat).Font.Name, (float)(9), ((System.Windows.Forms.Control)__main_textcat).Font.Style);
+			__main_textcat.Left = 3;
+			__main_textcat.Top = 5;
+			__main_textcat.Width = 234;
+			__main_textcat.Text = "";
+			__main_textcat.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+			__main_textcat.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			__main_textcat.Enabled = true;
+			__main_textcat.Visible = true;
+			__main_textcat.Height = 75;
+			__main_textcat.Font = new System.Drawing.Font(__main_textcat.Font.Name, 9, __main_textcat.Font.Style);
 			__main_textcat.multiline = true;
 			__main_textcat.AddEvents();
-			((System.Windows.Forms.Control)__main_form1).Controls.Add ((System.Windows.Forms.Control)__main_textcat);
+			__main_form1.Controls.Add (__main_textcat);
 			htControls.Add(("__main_textcat").ToLower (cul), __main_textcat);
 
 		}

@@ -15,11 +15,11 @@ namespace Dbasic {
 						this.__paninfo_ferpanel ();
 					}
 					// if paninfofet = "false" then _paninfo_ferpanel()
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).Visible = bool.Parse(var__paninfo_opc.ToLower (cul));
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).Visible = bool.Parse(var__paninfo_opc.ToLower (cul));
 					// PanInfo.visible = opc
 					var__paninfo_infoveu = var__paninfo_opc;
 					// infoveu = opc
-					((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BringToFront ();	// PanInfo.BringToFrontRot
+					((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BringToFront ();	// PanInfo.BringToFrontRot
 					// infoveu keeps the last requested state so the toolbar's info button can
 					// toggle it.
 					return "";
@@ -73,7 +73,7 @@ namespace Dbasic {
 				__paninfo_formi = new FormLib.FormLib ((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef ("paninfo", ("Main.Form1")), this);
 				htControls["__paninfo_formi"] = __paninfo_formi;
 				CEnhancedObject.htObjectNames[__paninfo_formi] = "__paninfo_formi";
-				((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+				((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 				// RGB(255,255,255)
 				var__paninfo_ctlABC = Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul);
 				// The image uses entry 10 of imlist1. That index depends on the order of the Add
@@ -113,7 +113,7 @@ namespace Dbasic {
 				__paninfo_formi.SetFontStyle ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef ("paninfo", ("LabVersio")), true, false, false, false);
 				((System.Windows.Forms.Control)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabVersio", ("paninfo")).ToLower (cul)]).Font = new System.Drawing.Font (((System.Windows.Forms.Control)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabVersio", ("paninfo")).ToLower (cul)]).Font.Name, (float)(12), ((System.Windows.Forms.Control)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabVersio", ("paninfo")).ToLower (cul)]).Font.Style);
 				// FormLib.setfontstyle(LabVersio,true,false,false,false)
-				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Labversio", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor.ToArgb()));
+				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("Labversio", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor.ToArgb()));
 				// Labversio.backcolor=PanInfo.backcolor
 				if (htControls["__paninfo_link1"] != null) {
 					CEnhancedObject.htObjectNames.Remove (htControls["__paninfo_link1"]);
@@ -143,7 +143,7 @@ namespace Dbasic {
 				((System.Windows.Forms.Control)htControls["_" + var__paninfo_ctlABC3]).Controls.Add ((System.Windows.Forms.Control)var__paninfo_objet);
 				htControls.Remove (var__paninfo_objet.name);
 				htControls.Add (var__paninfo_objet.name, var__paninfo_objet);
-				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabMail", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor.ToArgb()));
+				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabMail", ("paninfo")).ToLower (cul)]).BackColor = System.Drawing.Color.FromArgb((int)(((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("PanInfo", ("paninfo")).ToLower (cul)]).BackColor.ToArgb()));
 				// LabMail=new label:LabMail.left=40:LabMail.Top=140:LabMail.Width=190:LabMail.height=21: LabMail.forecolor = rgb(0,0,0)::PanInfo.add(LabMail):: Labmail.backcolor=PanInfo.backcolor
 				((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabMail", ("paninfo")).ToLower (cul)]).Font = new System.Drawing.Font (((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabMail", ("paninfo")).ToLower (cul)]).Font.Name, (float)(11), ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName ("LabMail", ("paninfo")).ToLower (cul)]).Font.Style);
 				// LabMail.Font.Size=11
