@@ -10,8 +10,8 @@ namespace Dbasic.Tests {
 			b4p first = null;
 			Assert.Empty (Run (LetterKeypad, p => {
 				first = p;
-				Press (p, 4);
-				Press (p, 6);
+				Press (p, ToolbarTests.Keyboard);
+				Press (p, ToolbarTests.Sound);
 			}));
 			Assert.Equal (new[] { "TipTecl#2", "So#True" }, File.ReadAllLines (Ini));
 			Assert.True (first.quitFlag);
@@ -19,7 +19,7 @@ namespace Dbasic.Tests {
 			Assert.Empty (Run (File.ReadAllText (Ini), p => {
 				Assert.True (Visible (p, "__main_panmor"));
 				Assert.Equal (85, ((Control)p.htControls["__main_panmodel"]).Height);
-				Assert.Equal (3, Bar (p).Buttons[6].ImageIndex);
+				Assert.Equal (3, Bar (p).Buttons[ToolbarTests.Sound].ImageIndex);
 			}));
 		}
 

@@ -9,10 +9,10 @@ using static Dbasic.Tests.Session;
 
 namespace Dbasic.Tests {
 	public class ToolbarTests {
-		const int Help = 0, Clear = 2, Keyboard = 4, Sound = 6, Copy = 8, Info = 10;
+		internal const int Help = 0, Clear = 2, Keyboard = 4, Sound = 6, Copy = 8, Info = 10;
 
 		static bool[] ClearKeyboardCopyEnabled (b4p p) {
-			return new[] { 2, 4, 8 }.Select (i => Bar (p).Buttons[i].Enabled).ToArray ();
+			return new[] { Clear, Keyboard, Copy }.Select (i => Bar (p).Buttons[i].Enabled).ToArray ();
 		}
 
 		[Fact]
@@ -68,7 +68,7 @@ namespace Dbasic.Tests {
 		[Fact]
 		public void SoundSwitchesItsIconAndPlaysLettersSymbolBySymbol () {
 			Assert.Empty (Run (LetterKeypad, p => {
-				ToolBarButton icon = Bar (p).Buttons[6];
+				ToolBarButton icon = Bar (p).Buttons[Sound];
 				Assert.Equal (5, icon.ImageIndex);
 				Press (p, Sound);
 				Assert.Equal (3, icon.ImageIndex);
@@ -171,8 +171,7 @@ namespace Dbasic.Tests {
 					System.Windows.Forms.LinkLabel link = panel.Controls.OfType<System.Windows.Forms.LinkLabel> ().Single ();
 					typeof (System.Windows.Forms.LinkLabel).GetMethod ("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (link, new object[] { new LinkLabelLinkClickedEventArgs (link.Links[0]) });
 				}));
-				int i;
-			for (i = 0; i < 100 && !File.Exists (asked); i++)
+				for (int i = 0; i < 100 && !File.Exists (asked); i++)
 					Thread.Sleep (50);
 				Assert.Equal ("http://www.morsetools.example", File.ReadAllText (asked).Trim ());
 			} finally {
